@@ -14,13 +14,13 @@ namespace MusicManager.Model.Example
         public static void Main()
         {
             var now = DateTime.Now;
-            var genre = new Genre { GenreID = 1, Name = "Rock", CreatedBy = "admin", CreationTimeStamp = now };
-            var status = new Status { StatusID = 1, Name = "Offen", CreatedBy = "admin", CreationTimeStamp = now };
-            var list = new OrderList { OrderListID = 1, Name = "Bestellung Mai", StatusID = status.StatusID, Status = status, CreatedBy = "admin", CreationTimeStamp = now };
+            var genre = new Genre { GenreID = 1, Name = "Rock" };
+            var status = new Status { StatusID = 1, Name = "Offen" };
+            var list = new OrderList { OrderListID = 1, Name = "Bestellung Mai", StatusID = status.StatusID, Status = status };
             var songs = new List<Song>
             {
-                new Song { SongID = 1, Name = "Paranoid", Interpret = "Black Sabbath", GenreID = genre.GenreID, Genre = genre, OrderListID = list.OrderListID, OrderList = list, CreatedBy = "admin", CreationTimeStamp = now },
-                new Song { SongID = 2, Name = "Hi", GenreID = genre.GenreID, Genre = genre, OrderListID = list.OrderListID, OrderList = list, CreatedBy = "admin", CreationTimeStamp = now },
+                new Song { SongID = 1, Name = "Paranoid", Interpret = "Black Sabbath", GenreID = genre.GenreID, Genre = genre, OrderListID = list.OrderListID, OrderList = list },
+                new Song { SongID = 2, Name = "Hi", GenreID = genre.GenreID, Genre = genre, OrderListID = list.OrderListID, OrderList = list },
             };
             genre.Songs = songs;
             list.Songs = songs;
@@ -29,10 +29,12 @@ namespace MusicManager.Model.Example
             IProtocolable protocolable = list;
             protocolable.Protocols = new List<Protocol> { new Protocol { Comment = "Liste angelegt", CreatedBy = "admin", CreationTimeStamp = now } };
 
-            var records = new List<object> { genre, status, list };
+            var records = new List<ModelBase> { genre, status, list };
             records.AddRange(songs);
             foreach (var record in records)
             {
+                record.CreatedBy = "admin";
+                record.CreationTimeStamp = now;
                 var results = new List<ValidationResult>();
                 var valid = Validator.TryValidateObject(record, new ValidationContext(record), results, validateAllProperties: true);
                 var name = (string)record.GetType().GetProperty("Name").GetValue(record);
